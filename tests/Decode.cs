@@ -10,25 +10,30 @@ namespace Tests
     internal static class Decode
     {
         /// <summary>
-        /// The text of the one barcode of Format in the image, or null when none is read.
+        /// The text of the one barcode of Format in the image, or null when none is read. With
+        /// AssumeGS1, an FNC1 after the first character of a Code 128 reads as GS (29).
         /// </summary>
-        public static string Image(Image Picture, BarcodeFormat Format = BarcodeFormat.DATA_MATRIX)
+        public static string Image(Image Picture, BarcodeFormat Format = BarcodeFormat.DATA_MATRIX, bool AssumeCode39CheckDigit = false, bool AssumeGS1 = false)
         {
             BarcodeReader Reader = new BarcodeReader();
             Reader.Options.PossibleFormats = new[] { Format };
             Reader.Options.PureBarcode = true;
             Reader.Options.TryHarder = true;
+            // Full ASCII mode would read "$Z" and the like as one control character.
+            Reader.Options.UseCode39ExtendedMode = false;
+            Reader.Options.AssumeCode39CheckDigit = AssumeCode39CheckDigit;
+            Reader.Options.AssumeGS1 = AssumeGS1;
             return Reader.Decode(new System.Drawing.Bitmap(Picture))?.Text;
         }
 
         /// <summary>
         /// The text of the one barcode of Format in the BMP file's bytes.
         /// </summary>
-        public static string Bitmap(byte[] File, BarcodeFormat Format = BarcodeFormat.DATA_MATRIX)
+        public static string Bitmap(byte[] File, BarcodeFormat Format = BarcodeFormat.DATA_MATRIX, bool AssumeCode39CheckDigit = false, bool AssumeGS1 = false)
         {
             using (MemoryStream Stream = new MemoryStream(File))
             {
-                return Image(System.Drawing.Image.FromStream(Stream), Format);
+                return Image(System.Drawing.Image.FromStream(Stream), Format, AssumeCode39CheckDigit, AssumeGS1);
             }
         }
 

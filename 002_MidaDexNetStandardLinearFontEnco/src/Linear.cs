@@ -17,7 +17,9 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128(string DataToEncode, bool ApplyTilde = true, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            // The encoders return the bare pattern, so the left and right quiet zone is added
+            // here. _rasterOutput adds the top and bottom.
+            string Code = new string('0', QuietZone) + _code128(DataToEncode, ApplyTilde) + new string('0', QuietZone);
             // Raster default ModuleSize is 1 pixel. The vector overloads default to 2.
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
@@ -34,7 +36,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128(string DataToEncode, bool ApplyTilde = true, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128(DataToEncode, ApplyTilde) + new string('0', QuietZone);
             // The default vector format is EPS. A null NewLine is replaced inside _vectorOutput.
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
@@ -51,8 +53,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128(string DataToEncode, bool ApplyTilde = true, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _code128(DataToEncode, ApplyTilde);
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -61,7 +63,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line for a barcode font, so NewLine does not affect it.
@@ -77,7 +79,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128a(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'A') + new string('0', QuietZone);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -92,7 +94,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128a(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'A') + new string('0', QuietZone);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -107,8 +109,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128a(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _code128Set(DataToEncode, 'A');
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -117,7 +119,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
@@ -133,7 +135,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128b(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'B') + new string('0', QuietZone);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
         /// <summary>
@@ -147,7 +149,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128b(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'B') + new string('0', QuietZone);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -162,8 +164,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128b(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _code128Set(DataToEncode, 'B');
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -172,7 +174,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
@@ -187,7 +189,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128c(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'C') + new string('0', QuietZone);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
         /// <summary>
@@ -201,7 +203,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128c(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'C') + new string('0', QuietZone);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -216,8 +218,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128c(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _code128Set(DataToEncode, 'C');
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -226,7 +228,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
@@ -245,7 +247,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code39(DataToEncode, NDimension, Mod43) + new string('0', QuietZone);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -263,7 +265,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _code39(DataToEncode, NDimension, Mod43) + new string('0', QuietZone);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -281,8 +283,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _code39(DataToEncode, NDimension, Mod43);
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -291,7 +293,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
@@ -310,7 +312,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _itf(DataToEncode, NDimension, Mod10) + new string('0', QuietZone);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -328,7 +330,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
+            string Code = new string('0', QuietZone) + _itf(DataToEncode, NDimension, Mod10) + new string('0', QuietZone);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -346,8 +348,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
-            string Code = "0011010010000110001000101011000100010100011000100111100101001111010010001111010111101110101001011000010011110100100001101001000111101011000010100111001100101100011101011000000";
-            string BarsHeightEncoded = "EBDGCAAGCACGBNABMBCMAMIABAHBMBDEBCMAHABJFAGIAH";
+            string Code = _itf(DataToEncode, NDimension, Mod10);
+            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -356,11 +358,349 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // The monospace form repeats the same text row six times, separated by NewLine.
             if (OutputType == OutputTypes.IDAMonospaceFont)
             {
-                return "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌" + NewLine + "█▐ ▌ ▐▌ ▌ ▌▌█ ▐ ▐▐ ▐▌ ▌▐█▌▐▐ ██▐ ▌ ██▐▐█▌█▌▌▌▐▐▌ ▐ ██▐ ▌ ▐▌▌▐ ▐█▌▌█  ▌▌▐█ █ ▌█ ▐█▐▐▌";
+                return _monospaceFont(Code, NewLine);
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
             return BarsHeightEncoded;
+        }
+
+        /// <summary>
+        /// Element widths of the Code 128 values 0 to 106 in modules, bar first, six digits per
+        /// value and seven for the stop (106). Values 103 to 105 are Start A, Start B and Start C.
+        /// </summary>
+        private const string _code128Widths = "212222222122222221121223121322131222122213122312132212221213221312231212112232122132122231"
+            + "113222123122123221223211221132221231213212223112312131311222321122321221312212322112322211212123212321232121"
+            + "111323131123131321112313132113132311211313231113231311112133112331132131113123113321133121313121211331231131"
+            + "213113213311213131311123311321331121312113312311332111314111221411431111111224111422121124121421141122141221"
+            + "112214112412122114122411142112142211241211221114413111241112134111111242121142121241114212124112124211411212"
+            + "421112421211212141214121412121111143111341131141114113114311411113411311113141114131311141411131211412211214"
+            + "2112322331112";
+
+        /// <summary>
+        /// Stands for FNC1 in the text that _code128 encodes. _code128 leaves out the input
+        /// characters above 127, so none of them can be mistaken for it.
+        /// </summary>
+        private const char _fnc1 = '\u00F1';
+
+        /// <summary>
+        /// The Code 39 characters in the order of their Mod 43 values, then the start and stop '*'.
+        /// </summary>
+        private const string _code39Chars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-. $/+%*";
+
+        /// <summary>
+        /// The nine elements of each character of _code39Chars, bar first: '1' narrow, 'w' wide.
+        /// </summary>
+        private const string _code39Widths = "111ww1w11w11w1111w11ww1111ww1ww11111111ww111ww11ww111111www1111111w11w1w"
+            + "w11w11w1111ww11w11w1111w11w11w11w11ww1w11w1111111ww11ww111ww11111w1ww11111111ww1ww1111ww1111w11ww111111www11"
+            + "w111111ww11w1111www1w1111w11111w11www111w11w111w1w11w1111111wwww11111ww111w111ww11111w1ww1ww111111w1ww11111w"
+            + "www1111111w11w111www11w11111ww1w11111w1111w1www1111w111ww111w111w1w1w1111w1w111w11w111w1w1111w1w1w11w11w1w11";
+
+        /// <summary>
+        /// The five elements of each ITF digit 0 to 9: '1' narrow, 'w' wide.
+        /// </summary>
+        private const string _itfWidths = "11ww1w111w1w11www11111w1ww1w111ww11111www11w11w1w1";
+
+        /// <summary>
+        /// Encodes the data as Code 128, switching between code sets A, B and C as it needs. With
+        /// ApplyTilde, "~~" is a tilde, "~d" and three digits 000 to 127 is that character and
+        /// "~1" is FNC1; any other tilde stays as written. Characters above 127 are left out.
+        /// </summary>
+        private string _code128(string DataToEncode, bool ApplyTilde)
+        {
+            string Data = "";
+            int Value;
+            for (int i = 0; i < DataToEncode.Length; i++)
+            {
+                char c = DataToEncode[i];
+                if (c > 127)
+                {
+                    continue;
+                }
+                if (ApplyTilde && c == '~' && i + 1 < DataToEncode.Length)
+                {
+                    if (DataToEncode[i + 1] == '~')
+                    {
+                        i++;
+                    }
+                    else if (DataToEncode[i + 1] == '1')
+                    {
+                        c = _fnc1;
+                        i++;
+                    }
+                    // NumberStyles.None, so that a sign or a blank does not pass for a digit.
+                    else if (DataToEncode[i + 1] == 'd' && i + 4 < DataToEncode.Length && int.TryParse(DataToEncode.Substring(i + 2, 3), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out Value) && Value <= 127)
+                    {
+                        c = (char)Value;
+                        i += 4;
+                    }
+                }
+                Data += c;
+            }
+
+            System.Collections.Generic.List<int> Values = new System.Collections.Generic.List<int>();
+            char Set = ' ';
+            for (int i = 0; i < Data.Length;)
+            {
+                // Before the start character, a leading FNC1 goes in the set of what follows it.
+                int j = i;
+                while (Set == ' ' && j < Data.Length - 1 && Data[j] == _fnc1)
+                {
+                    j++;
+                }
+                int Digits = 0;
+                while (j + Digits < Data.Length && Data[j + Digits] >= '0' && Data[j + Digits] <= '9')
+                {
+                    Digits++;
+                }
+                // A switch costs one value and each digit pair saves one, so set C is taken for an
+                // even run of four digits or more (an odd run gives its first digit to A or B), or
+                // when the data is just two digits.
+                char Need;
+                if (Data[i] == _fnc1 && Set != ' ')
+                {
+                    Need = Set;
+                }
+                else if ((Digits >= 4 && Digits % 2 == 0) || (Set == 'C' && Digits >= 2) || (Set == ' ' && Digits == 2 && j + 2 == Data.Length))
+                {
+                    Need = 'C';
+                }
+                else if (Data[j] < 32)
+                {
+                    Need = 'A';
+                }
+                else if (Data[j] >= 96 && Data[j] < 128)
+                {
+                    Need = 'B';
+                }
+                else
+                {
+                    Need = (Set == 'A') ? 'A' : 'B';
+                }
+                if (Need != Set)
+                {
+                    // Start A, B, C are 103 to 105. CODE C is 99, CODE B 100 and CODE A 101.
+                    Values.Add((Set == ' ') ? 103 + Need - 'A' : (Need == 'A') ? 101 : (Need == 'B') ? 100 : 99);
+                    Set = Need;
+                }
+                if (Data[i] == _fnc1)
+                {
+                    Values.Add(102);
+                    i++;
+                }
+                else if (Set == 'C')
+                {
+                    Values.Add((Data[i] - '0') * 10 + Data[i + 1] - '0');
+                    i += 2;
+                }
+                else
+                {
+                    Values.Add(_code128Value(Data[i], Set));
+                    i++;
+                }
+            }
+            if (Set == ' ')
+            {
+                Values.Add(104);
+            }
+            return _code128Pattern(Values);
+        }
+
+        /// <summary>
+        /// Encodes all of the data in the one code set 'A', 'B' or 'C', leaving out what the set
+        /// can't hold. Set C takes digit pairs, so an odd count of digits gets a leading 0.
+        /// </summary>
+        private string _code128Set(string DataToEncode, char Set)
+        {
+            System.Collections.Generic.List<int> Values = new System.Collections.Generic.List<int>();
+            Values.Add(103 + Set - 'A');
+            string Digits = "";
+            foreach (char c in DataToEncode)
+            {
+                if (Set != 'C' && _code128Value(c, Set) >= 0)
+                {
+                    Values.Add(_code128Value(c, Set));
+                }
+                else if (c >= '0' && c <= '9')
+                {
+                    Digits += c;
+                }
+            }
+            if (Digits.Length % 2 == 1)
+            {
+                Digits = "0" + Digits;
+            }
+            for (int i = 0; i < Digits.Length; i += 2)
+            {
+                Values.Add((Digits[i] - '0') * 10 + Digits[i + 1] - '0');
+            }
+            return _code128Pattern(Values);
+        }
+
+        /// <summary>
+        /// The value of a character in code set 'A' (ASCII 0 to 95) or 'B' (ASCII 32 to 127), or
+        /// -1 when the set can't hold it.
+        /// </summary>
+        private int _code128Value(char c, char Set)
+        {
+            if (c < 32)
+            {
+                return (Set == 'A') ? c + 64 : -1;
+            }
+            if (c < 96 || (c < 128 && Set == 'B'))
+            {
+                return c - 32;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Appends the mod 103 check character and the stop to the values, the start first, and
+        /// returns their pattern without quiet zone.
+        /// </summary>
+        private string _code128Pattern(System.Collections.Generic.List<int> Values)
+        {
+            int Sum = Values[0];
+            for (int i = 1; i < Values.Count; i++)
+            {
+                Sum += Values[i] * i;
+            }
+            Values.Add(Sum % 103);
+            Values.Add(106);
+            string Widths = "";
+            foreach (int Value in Values)
+            {
+                Widths += _code128Widths.Substring(Value * 6, (Value == 106) ? 7 : 6);
+            }
+            return _modules(Widths, 0);
+        }
+
+        /// <summary>
+        /// Encodes the data as Code 39 between start and stop '*', lower case as upper case and
+        /// other characters left out, with the Mod 43 check character when Mod43 is true.
+        /// </summary>
+        private string _code39(string DataToEncode, Single NDimension, bool Mod43)
+        {
+            string Data = "";
+            int Sum = 0;
+            foreach (char c in DataToEncode.ToUpperInvariant())
+            {
+                // Index 43 is the '*' of start and stop, which is no data character.
+                int Value = _code39Chars.IndexOf(c);
+                if (Value >= 0 && Value < 43)
+                {
+                    Data += c;
+                    Sum += Value;
+                }
+            }
+            if (Mod43)
+            {
+                Data += _code39Chars[Sum % 43];
+            }
+            string Widths = "";
+            foreach (char c in "*" + Data + "*")
+            {
+                // Each character is followed by a narrow gap, the last one's is dropped below.
+                Widths += _code39Widths.Substring(_code39Chars.IndexOf(c) * 9, 9) + "1";
+            }
+            return _modules(Widths.Substring(0, Widths.Length - 1), (int)Math.Floor(NDimension + 0.5));
+        }
+
+        /// <summary>
+        /// Encodes the digits of the data as ITF (others left out), with the Mod 10 check digit
+        /// when Mod10 is true. Digits go in pairs, so an odd count then gets a leading 0.
+        /// </summary>
+        private string _itf(string DataToEncode, Single NDimension, bool Mod10)
+        {
+            string Data = "";
+            foreach (char c in DataToEncode)
+            {
+                if (c >= '0' && c <= '9')
+                {
+                    Data += c;
+                }
+            }
+            if (Mod10)
+            {
+                // Weights 3 and 1 alternate, 3 on the rightmost digit.
+                int Sum = 0;
+                for (int i = 0; i < Data.Length; i++)
+                {
+                    Sum += (Data[Data.Length - 1 - i] - '0') * ((i % 2 == 0) ? 3 : 1);
+                }
+                Data += (char)('0' + (10 - Sum % 10) % 10);
+            }
+            if (Data.Length % 2 == 1)
+            {
+                Data = "0" + Data;
+            }
+            // The first digit of a pair is drawn by the bars, the second by the spaces between them.
+            string Widths = "1111";
+            for (int i = 0; i < Data.Length; i += 2)
+            {
+                for (int k = 0; k < 5; k++)
+                {
+                    Widths += _itfWidths.Substring((Data[i] - '0') * 5 + k, 1) + _itfWidths.Substring((Data[i + 1] - '0') * 5 + k, 1);
+                }
+            }
+            return _modules(Widths + "w11", (int)Math.Floor(NDimension + 0.5));
+        }
+
+        /// <summary>
+        /// Turns element widths, a bar first and then alternating, into the pattern: '1' for each
+        /// module of a bar, '0' for each module of a space. 'w' is a wide element of Wide modules,
+        /// a digit that many modules.
+        /// </summary>
+        private string _modules(string Widths, int Wide)
+        {
+            System.Text.StringBuilder Code = new System.Text.StringBuilder();
+            for (int i = 0; i < Widths.Length; i++)
+            {
+                Code.Append((i % 2 == 0) ? '1' : '0', (Widths[i] == 'w') ? Wide : Widths[i] - '0');
+            }
+            return Code.ToString();
+        }
+
+        /// <summary>
+        /// The IDAUniXSFont text of a pattern without quiet zone: one letter per bar and the space
+        /// after it, 'A' + 4 * (bar width - 1) + (space width - 1). The last bar takes a space of 4.
+        /// </summary>
+        private string _uniXSFont(string Code)
+        {
+            string Text = "";
+            for (int i = 0; i < Code.Length;)
+            {
+                int Bar = 0;
+                int Space = 0;
+                while (i < Code.Length && Code[i] == '1')
+                {
+                    Bar++;
+                    i++;
+                }
+                while (i < Code.Length && Code[i] == '0')
+                {
+                    Space++;
+                    i++;
+                }
+                Text += (char)('A' + 4 * (Bar - 1) + ((Space == 0) ? 4 : Space) - 1);
+            }
+            return Text;
+        }
+
+        /// <summary>
+        /// The IDAMonospaceFont text of a pattern without quiet zone: one character per two
+        /// modules ('█' both dark, '▌' left only, '▐' right only, ' ' neither; an odd last module
+        /// is paired with a light one), and that row six times, joined by NewLine.
+        /// </summary>
+        private string _monospaceFont(string Code, string NewLine)
+        {
+            string Row = "";
+            for (int i = 0; i < Code.Length; i += 2)
+            {
+                bool Right = (i + 1 < Code.Length) && (Code[i + 1] == '1');
+                Row += (Code[i] == '1') ? (Right ? "█" : "▌") : (Right ? "▐" : " ");
+            }
+            return string.Join(NewLine, new string[] { Row, Row, Row, Row, Row, Row });
         }
 
         /// <summary>
@@ -374,8 +714,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             int Height = 0;
             BarsSingleLength = Code.Length;
             // The quiet zone is added only above and below. Left and right white space comes
-            // solely from the zeros at the ends of Code. For example, BarsHeight 20 with QuietZone
-            // 2 gives 24 module rows.
+            // from the zeros at the ends of Code, which the public methods pad with QuietZone
+            // zeros. For example, BarsHeight 20 with QuietZone 2 gives 24 module rows.
             Height = (BarsHeight + (2 * QuietZone));
             byte[] TempBarcode = null;
                 int i = 0;
