@@ -112,8 +112,10 @@ namespace Tests
             Assert.Equal(new Size(48, 16), SymbolSize(Encoder.EncodeDM(Full, false, EncodingModes.C40, 29, 0, 1)));
             Assert.Equal(Full, Decode.Bitmap(Encoder.EncodeDM(Full, false, EncodingModes.C40, 29, 2, 3)));
             // A last lone character goes in ASCII, after the unlatch or, with one codeword left,
-            // without it; two left over are completed by a Shift 1.
-            foreach (string Data in new[] { "ABCD", "ABCDEFG", "ABCDE", "ABCa", "AB\u00E9" })
+            // without it (the latch, 6 codewords and J fill a 14x14's 8); two left over are
+            // completed by a Shift 1.
+            Assert.Equal(new Size(14, 14), SymbolSize(Encoder.EncodeDM("ABCDEFGHIJ", false, EncodingModes.C40, -1, 0, 1)));
+            foreach (string Data in new[] { "ABCD", "ABCDEFGHIJ", "ABCDE", "ABCa", "AB\u00E9" })
             {
                 Assert.Equal(Data, Decode.Bitmap(Encoder.EncodeDM(Data, false, EncodingModes.C40, -1, 2, 3)));
                 Assert.Equal(Data, Decode.Bitmap(Encoder.EncodeDM(Data, false, EncodingModes.TEXT, -1, 2, 3)));
