@@ -246,7 +246,8 @@ namespace MidaDex.NetStandard.DataMatrix.FontEncoder
             }
             int Count = Data.Count;
             while (Count > 0 && Ends[Count - 1] % 3 == 1) { Count -= 1; }
-            Values.RemoveRange(Count > 0 ? Ends[Count - 1] : 0, Values.Count - (Count > 0 ? Ends[Count - 1] : 0));
+            int Kept = (Count > 0) ? Ends[Count - 1] : 0;
+            Values.RemoveRange(Kept, Values.Count - Kept);
             // Two values left over are completed with a Shift 1, which the reader ignores.
             if (Values.Count % 3 == 2) { Values.Add(0); }
 
