@@ -17,9 +17,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128(string DataToEncode, bool ApplyTilde = true, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            // The encoders return the bare pattern, so the left and right quiet zone is added
-            // here. _rasterOutput adds the top and bottom.
-            string Code = new string('0', QuietZone) + _code128(DataToEncode, ApplyTilde) + new string('0', QuietZone);
+            string Code = _code128(DataToEncode, ApplyTilde);
             // Raster default ModuleSize is 1 pixel. The vector overloads default to 2.
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
@@ -36,7 +34,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128(string DataToEncode, bool ApplyTilde = true, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128(DataToEncode, ApplyTilde) + new string('0', QuietZone);
+            string Code = _code128(DataToEncode, ApplyTilde);
             // The default vector format is EPS. A null NewLine is replaced inside _vectorOutput.
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
@@ -79,7 +77,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128a(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'A') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'A');
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -94,7 +92,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128a(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'A') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'A');
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -135,7 +133,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128b(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'B') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'B');
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
         /// <summary>
@@ -149,7 +147,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128b(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'B') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'B');
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -189,7 +187,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code128c(string DataToEncode, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'C') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'C');
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
         /// <summary>
@@ -203,7 +201,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code128c(string DataToEncode, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code128Set(DataToEncode, 'C') + new string('0', QuietZone);
+            string Code = _code128Set(DataToEncode, 'C');
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -247,7 +245,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code39(DataToEncode, NDimension, Mod43) + new string('0', QuietZone);
+            string Code = _code39(DataToEncode, NDimension, Mod43);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -265,7 +263,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _code39(DataToEncode, NDimension, Mod43) + new string('0', QuietZone);
+            string Code = _code39(DataToEncode, NDimension, Mod43);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -312,7 +310,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public byte[] ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, int QuietZone = 2, int ModuleSize = 1, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _itf(DataToEncode, NDimension, Mod10) + new string('0', QuietZone);
+            string Code = _itf(DataToEncode, NDimension, Mod10);
             return _rasterOutput(Code, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -330,7 +328,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         /// <param name="BarsHeight">The actual height of the barcode, given in x-dimension (moudles)</param> 
         public string ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, VectorTypes VectorType = VectorTypes.VecEPS, string NewLine = null, int QuietZone = 2, int ModuleSize = 2, int BarsHeight = 20)
         {
-            string Code = new string('0', QuietZone) + _itf(DataToEncode, NDimension, Mod10) + new string('0', QuietZone);
+            string Code = _itf(DataToEncode, NDimension, Mod10);
             return _vectorOutput(Code, VectorType, NewLine, QuietZone, ModuleSize, BarsHeight);
         }
 
@@ -712,10 +710,11 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             int BarsSingleLength = 0;
             int Height = 0;
+            // Code is the bare pattern, so the quiet zone is added on all four sides: QuietZone
+            // light modules left and right here, and rows above and below. For example,
+            // BarsHeight 20 with QuietZone 2 gives 24 module rows.
+            Code = new string('0', QuietZone) + Code + new string('0', QuietZone);
             BarsSingleLength = Code.Length;
-            // The quiet zone is added only above and below. Left and right white space comes
-            // from the zeros at the ends of Code, which the public methods pad with QuietZone
-            // zeros. For example, BarsHeight 20 with QuietZone 2 gives 24 module rows.
             Height = (BarsHeight + (2 * QuietZone));
             byte[] TempBarcode = null;
                 int i = 0;
@@ -914,6 +913,8 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             int BarsSingleLength = 0;
             int Height = 0;
+            // The same quiet zone on all four sides as _rasterOutput.
+            Code = new string('0', QuietZone) + Code + new string('0', QuietZone);
             BarsSingleLength = Code.Length;
             Height = (BarsHeight + (2 * QuietZone));
             if ((NewLine == null))
