@@ -25,9 +25,14 @@ namespace Tests
             {
                 ComboBox Mode = (ComboBox)Form.Controls["cmbMode"];
                 TabControl Tabs = (TabControl)Form.Controls["tabControl1"];
+                TabPage Old = null;
+                Image Picture = null;
                 for (int Index = 0; Index <= 4; Index++)
                 {
                     Mode.SelectedIndex = Index;
+                    // A rebuild disposes the old pages and the images they showed.
+                    Assert.True(Old == null || Old.IsDisposed);
+                    Old = Tabs.TabPages[0];
                     Assert.Equal(Enumerable.Range(1, 21).Select(i => "DM" + i), Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
                     Control.ControlCollection Page = Tabs.TabPages[0].Controls;
                     if (Index == 0 || Index == 1)
@@ -41,7 +46,8 @@ namespace Tests
                     }
                     else if (Index == 2)
                     {
-                        Assert.Equal("MidaDex.com 123456789012", Decode.Image(((PictureBox)Page["picDataMatrix"]).Image));
+                        Picture = ((PictureBox)Page["picDataMatrix"]).Image;
+                        Assert.Equal("MidaDex.com 123456789012", Decode.Image(Picture));
                         Assert.Equal("MidaDex.com 123456789012", Decode.Bitmap(File.ReadAllBytes("DM1.BMP")));
                     }
                     else
@@ -49,6 +55,7 @@ namespace Tests
                         Assert.IsType<WebBrowser>(Page.Cast<Control>().Last());
                     }
                 }
+                Assert.Throws<ArgumentException>(() => Picture.Width);
 
                 ((CheckBox)Form.Controls["chkSaveEPS"]).Checked = true;
                 for (int i = 1; i <= 21; i++)

@@ -565,12 +565,9 @@ namespace Test_GUI
                 pictureBox1.Location = new Point(labelLoc, showDataToEncodeLabel.Location.Y + showDataToEncodeLabel.Height + labelShiftDownMargin);
                 pictureBox1.Name = "picDataMatrix";
                 // raster is set whenever this branch runs, because inputTests takes its bitmap
-                // branch for the same index 2 before each call.
-                using (MemoryStream ms = new MemoryStream(raster))
-                {
-                    System.Drawing.Image bg = System.Drawing.Image.FromStream(ms);
-                    pictureBox1.Image = bg;
-                }
+                // branch for the same index 2 before each call. The stream is left open because
+                // GDI+ reads from it for as long as the image lives.
+                pictureBox1.Image = System.Drawing.Image.FromStream(new MemoryStream(raster));
                 tabPage.Controls.Add(pictureBox1);
                 return;
             }
@@ -622,9 +619,32 @@ namespace Test_GUI
             return new string((value ?? string.Empty).Skip(startIndex).Take(length).ToArray());
         }
 
+        /// <summary>
+        /// Removes every tab and disposes it with its controls, and the fonts and images they were
+        /// given, which disposing a control leaves open. Without this, each rebuild would keep the
+        /// handles of the old tabs.
+        /// </summary>
+        private void _clearTabs()
+        {
+            TabPage[] pages = tabControl1.TabPages.Cast<TabPage>().ToArray();
+            tabControl1.TabPages.Clear();
+            foreach (TabPage page in pages)
+            {
+                // Read before the page is disposed: a control with no font of its own returns the
+                // page's, and after it has lost its page, the shared default font.
+                IDisposable[] held = page.Controls.Cast<Control>().SelectMany(c => new IDisposable[] { c.Font, (c as PictureBox)?.Image }).ToArray();
+                page.Dispose();
+                foreach (IDisposable item in held)
+                {
+                    item?.Dispose();
+                }
+                page.Font.Dispose();
+            }
+        }
+
         private void chkSaveSVG_CheckedChanged(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Clear();
+            _clearTabs();
             inputTests();
         }
 
@@ -635,8 +655,8 @@ namespace Test_GUI
         private void cmbMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             // renderBarcodeToTab only adds pages, and inputTests restarts its numbering at DM1.
-            // Without this Clear, a new run would append a second DM1–DM21 set after the old tabs.
-            tabControl1.TabPages.Clear();
+            // Without clearing them, a new run would append a second DM1–DM21 set after the old tabs.
+            _clearTabs();
             inputTests();
         }
 
@@ -645,7 +665,7 @@ namespace Test_GUI
             // Toggling the check box rebuilds every tab. When it is checked, each case writes its
             // DMn.EPS. In bitmap mode, DM1.BMP is also written again whether the box is checked or
             // not.
-            tabControl1.TabPages.Clear();
+            _clearTabs();
             inputTests();
         }
     }
