@@ -52,7 +52,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string Code128(string DataToEncode, bool ApplyTilde = true, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _code128(DataToEncode, ApplyTilde);
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -65,7 +64,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line for a barcode font, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
 
         /// <summary>
@@ -108,7 +107,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string Code128a(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _code128Set(DataToEncode, 'A');
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -121,7 +119,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
 
         /// <summary>
@@ -163,7 +161,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string Code128b(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _code128Set(DataToEncode, 'B');
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -176,7 +173,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
         /// <summary>
         /// Creates a Code 128C barcode using the given input
@@ -217,7 +214,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string Code128c(string DataToEncode, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _code128Set(DataToEncode, 'C');
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -230,7 +226,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
         
         /// <summary>
@@ -282,7 +278,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string Code39(string DataToEncode, Single NDimension = 2.0F, bool Mod43 = false, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _code39(DataToEncode, NDimension, Mod43);
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -295,7 +290,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
 
         /// <summary>
@@ -347,7 +342,6 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         public string ITF(string DataToEncode, Single NDimension = 2.5F, bool Mod10 = false, OutputTypes OutputType = OutputTypes.IDAUniXSFont, string NewLine = null, int BarsHeight = 20)
         {
             string Code = _itf(DataToEncode, NDimension, Mod10);
-            string BarsHeightEncoded = _uniXSFont(Code);
             // A null NewLine means the platform's line ending.
             if ((NewLine == null))
             {
@@ -360,7 +354,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             }
 
             // The UniXS form is a single line, so NewLine does not affect it.
-            return BarsHeightEncoded;
+            return _uniXSFont(Code);
         }
 
         /// <summary>
