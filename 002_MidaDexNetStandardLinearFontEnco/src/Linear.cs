@@ -53,7 +53,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _code128(DataToEncode, ApplyTilde);
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -108,7 +108,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _code128Set(DataToEncode, 'A');
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -162,7 +162,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _code128Set(DataToEncode, 'B');
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -215,7 +215,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _code128Set(DataToEncode, 'C');
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -279,7 +279,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _code39(DataToEncode, NDimension, Mod43);
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -343,7 +343,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
         {
             string Code = _itf(DataToEncode, NDimension, Mod10);
             // A null NewLine means the platform's line ending.
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
@@ -711,7 +711,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             BarsSingleLength = Code.Length;
             Height = (BarsHeight + (2 * QuietZone));
             byte[] TempBarcode = null;
-                int i = 0;
+            int i = 0;
             int BarcodeByteIndex = 0;
             int BarcodeByteBit = 0;
             int BitIndex = 0;
@@ -737,7 +737,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             TempBarcode = new byte[64 + (Height * ModuleSize * (PacketsPerLine + PaddingBytes))];
 
 
-            // 2. Create BitmapHeader
+            // Bitmap file header
             TempBarcode[0] = 66; //'B'
             // "BM" is the signature that marks a Windows bitmap file.
             TempBarcode[1] = 77; //'M'
@@ -767,7 +767,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // Width in pixels, little endian. Only the two low bytes are filled, so widths are
             // expected below 65536.
             TempBarcode[18] = (Byte)((BarsSingleLength * ModuleSize) % 256); //bitmap width
-            TempBarcode[19] = (Byte)Math.Floor((double)(BarsSingleLength * ModuleSize) / (double)256);
+            TempBarcode[19] = (Byte)Math.Floor((double)(BarsSingleLength * ModuleSize) / 256);
             TempBarcode[20] = 0;
             TempBarcode[21] = 0;
 
@@ -775,7 +775,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             // means rows are stored from the bottom up, which the row loop relies on. It also has
             // only two bytes, so it is expected below 65536.
             TempBarcode[22] = (Byte)((Height * ModuleSize) % 256); //bitmap height
-            TempBarcode[23] = (Byte)Math.Floor((double)(Height * ModuleSize) / (double)256);
+            TempBarcode[23] = (Byte)Math.Floor((double)(Height * ModuleSize) / 256);
             TempBarcode[24] = 0;
             TempBarcode[25] = 0;
 
@@ -817,14 +817,14 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             {
                 // Palette entry 0 is white (blue, green, red all 255), so a 0 bit is a light
                 // pixel. Byte 57 is this entry's reserved byte.
-                TempBarcode[54 + i] = (Byte)0xFF;
+                TempBarcode[54 + i] = 0xFF;
             }
 
             for (i = 0; i <= 4; i++)
             {
                 // Palette entry 1, at bytes 58 to 60, is black, so a 1 bit is a dark module. Byte
                 // 61 is its reserved byte.
-                TempBarcode[57 + i] = (Byte)0x00;
+                TempBarcode[57 + i] = 0x00;
             }
 
             //End Header
@@ -832,7 +832,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             BarcodeByteIndex = 64 - 2;
             // BMP stores the bottom row first, so module rows are walked from the last one up to
             // the first.
-            for (int iH = (Height - 1); iH >= 0; iH += -1)
+            for (int iH = (Height - 1); iH >= 0; iH--)
             {
                 // Each module row is written ModuleSize times to give the module its vertical
                 // size.
@@ -850,7 +850,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
                         {
                             for (int iW = 0; iW < ModuleSize; iW++)
                             {
-                                BitIndex += -1;
+                                BitIndex--;
                                 // Sets the bit for this pixel. Light pixels in the other branch
                                 // only advance BitIndex, leaving the bit 0.
                                 BarcodeByteBit += (Int32)Math.Pow(2d, BitIndex);
@@ -868,7 +868,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
                         {
                             for (int iW = 0; iW < ModuleSize; iW++)
                             {
-                                BitIndex += -1;
+                                BitIndex--;
                                 if (BitIndex == 0)
                                 {
                                     TempBarcode[BarcodeByteIndex] = (Byte)(BarcodeByteBit);
@@ -911,7 +911,7 @@ namespace MidaDex.NetStandard.Linear.FontEncoder
             Code = new string('0', QuietZone) + Code + new string('0', QuietZone);
             BarsSingleLength = Code.Length;
             Height = (BarsHeight + (2 * QuietZone));
-            if ((NewLine == null))
+            if (NewLine == null)
             {
                 NewLine = Environment.NewLine;
             }
