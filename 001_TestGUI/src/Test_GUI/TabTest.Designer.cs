@@ -85,7 +85,7 @@ namespace Test_GUI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "TabTest";
             this.Text = "DataMatrix TabTest";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TabTest_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -500,18 +500,18 @@ namespace Test_GUI
 
             tabPage.Controls.Add(showVersion);
 
-            Label showDataToEncodeLabel = new Label();
-            showDataToEncodeLabel.AutoSize = true;
-            showDataToEncodeLabel.Location = new Point(labelLoc, showVersion.Location.Y + showVersion.Height + labelShiftDownMargin);
-            showDataToEncodeLabel.Name = "lblDTETitle";
-            showDataToEncodeLabel.Text = "BARCODE:";
-            showDataToEncodeLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            tabPage.Controls.Add(showDataToEncodeLabel);            
+            Label showBarcodeHeader = new Label();
+            showBarcodeHeader.AutoSize = true;
+            showBarcodeHeader.Location = new Point(labelLoc, showVersion.Location.Y + showVersion.Height + labelShiftDownMargin);
+            showBarcodeHeader.Name = "lblDTETitle";
+            showBarcodeHeader.Text = "BARCODE:";
+            showBarcodeHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            tabPage.Controls.Add(showBarcodeHeader);            
 
             Label lblDataEncodedBarcode = new Label();
 
             lblDataEncodedBarcode.AutoSize = true;
-            lblDataEncodedBarcode.Location = new Point(labelLoc, showDataToEncodeLabel.Location.Y + showDataToEncodeLabel.Height + labelShiftDownMargin);
+            lblDataEncodedBarcode.Location = new Point(labelLoc, showBarcodeHeader.Location.Y + showBarcodeHeader.Height + labelShiftDownMargin);
             lblDataEncodedBarcode.Name = "lblBarcodeBox";
             lblDataEncodedBarcode.Text = encodedText;
 
@@ -533,15 +533,15 @@ namespace Test_GUI
                 lblDataEncodedBarcode.Font = new Font("MidaDex2D", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 tabPage.Controls.Add(lblDataEncodedBarcode);
 
-                Label label4 = new Label();
+                Label showEncodedResultHeader = new Label();
 
                 // Display Encode data label.
-                label4.AutoSize = true;
-                label4.Location = new Point(labelLoc, lblDataEncodedBarcode.Location.Y + lblDataEncodedBarcode.Height + labelShiftDownMargin);
-                label4.Name = "lblDTETitle";
-                label4.Text = "ENCODED RESULT:";
-                label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-                tabPage.Controls.Add(label4);
+                showEncodedResultHeader.AutoSize = true;
+                showEncodedResultHeader.Location = new Point(labelLoc, lblDataEncodedBarcode.Location.Y + lblDataEncodedBarcode.Height + labelShiftDownMargin);
+                showEncodedResultHeader.Name = "lblDTETitle";
+                showEncodedResultHeader.Text = "ENCODED RESULT:";
+                showEncodedResultHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+                tabPage.Controls.Add(showEncodedResultHeader);
 
                 // lblEncData has no font of its own, so it shows the same encodedText in the
                 // page's Consolas. This lets the raw encoder output be read under the rendered
@@ -549,7 +549,7 @@ namespace Test_GUI
                 Label lblEncData = new Label();
 
                 // Fill data encode label with the encoded text.
-                lblEncData.Location = new Point(labelLoc, label4.Location.Y + label4.Height + labelShiftDownMargin);
+                lblEncData.Location = new Point(labelLoc, showEncodedResultHeader.Location.Y + showEncodedResultHeader.Height + labelShiftDownMargin);
                 lblEncData.Name = "lblEncData";
                 lblEncData.AutoSize = true;
                 lblEncData.Text = encodedText;
@@ -562,7 +562,7 @@ namespace Test_GUI
                 // position that label would have had, directly under "BARCODE:".
                 PictureBox pictureBox1 = new PictureBox();
                 pictureBox1.AutoSize = true;
-                pictureBox1.Location = new Point(labelLoc, showDataToEncodeLabel.Location.Y + showDataToEncodeLabel.Height + labelShiftDownMargin);
+                pictureBox1.Location = new Point(labelLoc, showBarcodeHeader.Location.Y + showBarcodeHeader.Height + labelShiftDownMargin);
                 pictureBox1.Name = "picDataMatrix";
                 // raster is set whenever this branch runs, because inputTests takes its bitmap
                 // branch for the same index 2 before each call. The stream is left open because
@@ -576,7 +576,7 @@ namespace Test_GUI
                 WebBrowser webBrowser1 = new WebBrowser();
                 // Placed in the same slot as the picture box: directly under "BARCODE:", where the
                 // unused barcode label would go.
-                webBrowser1.Location = new Point(labelLoc, showDataToEncodeLabel.Location.Y + showDataToEncodeLabel.Height + labelShiftDownMargin);
+                webBrowser1.Location = new Point(labelLoc, showBarcodeHeader.Location.Y + showBarcodeHeader.Height + labelShiftDownMargin);
                 // Width is the page width minus the 20-pixel left offset, and height is the page
                 // height minus Top, so the browser fills the rest of the page. The four-sided
                 // anchor then keeps it filling the page as the form is resized.
@@ -648,7 +648,7 @@ namespace Test_GUI
             inputTests();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TabTest_Load(object sender, EventArgs e)
         {
         }
 
